@@ -87,6 +87,27 @@ namespace App.SerialMemory
             if (SerPort.IsOpen) SerPort.Close();
         }
 
+        private void EventScheduleForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            CloseSerialPort();
+        }
+
+        private string[] GetSerialPorts()
+        {
+            return SerialPort.GetPortNames();
+        }
+
+        /// <summary>
+        /// Sets the line to 9600 baud, 8 data bits, no parity, one stop bit.
+        /// </summary>
+        private void InitializeSerialPort()
+        {
+            SerPort.BaudRate = 9600;
+            SerPort.DataBits = 8;
+            SerPort.Parity = Parity.None;
+            SerPort.StopBits = StopBits.One;
+        }
+
         private void PopulatePorts()
         {
             string[] Ports = GetSerialPorts();
@@ -241,7 +262,9 @@ namespace App.SerialMemory
             EventGrid.Columns[5].Width = (int)(EventGrid.Width * .17);
             EventGrid.Columns[5].SortMode = DataGridViewColumnSortMode.Automatic;
 
-            // Inicialize DataGridView
+            // Inicialize DataGridView. Loading is held true while the rows are filled, as in
+            // PopulateGrid, because Mono raises CellValueChanged for the values of added rows.
+            Loading = true;
             for (int Index = 0; Index < 100; Index++)
             {
                 String pattern = "D3";       // Three digits, with leading zeros. 
@@ -255,6 +278,7 @@ namespace App.SerialMemory
                 EventGrid.Rows[EventGrid.Rows.Count - 1].Selected = true;
                 EventGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             }
+            Loading = false;
             buttonSetTime.Enabled = false;
         }
 
