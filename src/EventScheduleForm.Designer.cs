@@ -106,8 +106,8 @@ namespace App.SerialMemory
             //
             // labelInputFormat
             //
-            this.labelInputFormat.Size = new System.Drawing.Size(297, 13);
-            this.labelInputFormat.Location = new System.Drawing.Point(335, 36);
+            this.labelInputFormat.AutoSize = true;
+            this.labelInputFormat.Location = new System.Drawing.Point(345, 36);
             this.labelInputFormat.Name = "labelInputFormat";
             this.labelInputFormat.TabIndex = 4;
             this.labelInputFormat.Text = "";

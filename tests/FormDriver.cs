@@ -68,6 +68,11 @@ namespace App.SerialMemory.Tests
             typeof(EventScheduleForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, args);
         }
 
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+        }
+
         public DataGridView Grid { get { return Get<DataGridView>("EventGrid"); } }
 
         public string Cell(int column, int row) { return Grid[column, row].Value.ToString(); }
