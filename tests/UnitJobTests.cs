@@ -59,6 +59,25 @@ namespace App.SerialMemory.Tests
         }
 
         [Fact]
+        public void ClosingTheWindowReleasesThePort()
+        {
+            using (var unit = new Unit("/dev/ttyUSB40"))
+            {
+                FormDriver.Run(d =>
+                {
+                    d.Get<ComboBox>("cmbSerialPorts").SelectedItem = unit.Port;
+                    var line = d.Get<SerialPort>("SerPort");
+                    Assert.True(line.IsOpen);
+                    // Checked before the form disposes its components, which would close it too.
+                    bool openAtClose = true;
+                    d.Form.FormClosed += (s, e) => openAtClose = line.IsOpen;
+                    d.Form.Close();
+                    Assert.False(openAtClose);
+                });
+            }
+        }
+
+        [Fact]
         public void ConnectShowsTheFormatAndRelabelsTheColumns()
         {
             var formats = new[]
