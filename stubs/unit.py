@@ -36,7 +36,7 @@ def main():
             frame += os.read(master, 1024)
             while 250 in frame:
                 end = frame.index(250)
-                command, data = frame[end - 1] if end else None, list(frame[:end - 1])
+                command, data = (frame[end - 1], list(frame[:end - 1])) if end else (None, [])
                 del frame[:end + 1]
                 if command == 4 and not data:
                     os.write(master, bytes([code]))
