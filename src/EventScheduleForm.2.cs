@@ -298,20 +298,19 @@ namespace App.SerialMemory
         }
 
         /// <summary>
-        /// Polls the port until a format code is parsed, ReadingSettings is cleared, or 20000 polls
-        /// have passed. After 20000 polls IDCode becomes 255, which callers treat as no unit found.
+        /// Polls the port until a format code is parsed, ReadingSettings is cleared, or one second
+        /// has passed. After that second IDCode becomes 255, which callers treat as no unit found.
         /// </summary>
         private void ReadSettingsfromUnit()
         {
             Byte[] InputBuffer = new Byte[1];
-            int TryNum = 0;
+            DateTime WaitStart = DateTime.Now;
             int BytesToRead=0;
             do
             {
                 try
                 {
                     BytesToRead = SerPort.BytesToRead;
-                    TryNum++;
                     if (BytesToRead > 0)
                     {
                         try { SerPort.Read(InputBuffer, 0, BytesToRead); }
@@ -344,9 +343,8 @@ namespace App.SerialMemory
 
                         if (ProcessReceivedBytes(InputBuffer, BytesToRead)) break;
                     }
-                    // The loop counts polls, not time, so how long the wait lasts depends on how
-                    // fast the machine runs.
-                    if (TryNum == 20000)
+                    // The wait ends one second after it began, the interval of tmrConnection.
+                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= 1000)
                     {
                         ReadingSettings = false;
                         IDCode = 255;
