@@ -310,7 +310,8 @@ namespace App.SerialMemory
             {
                 try
                 {
-                    BytesToRead = SerPort.BytesToRead;
+                    // One byte at a time, as InputBuffer holds one; any more wait for the next pass.
+                    BytesToRead = Math.Min(SerPort.BytesToRead, InputBuffer.Length);
                     if (BytesToRead > 0)
                     {
                         try { SerPort.Read(InputBuffer, 0, BytesToRead); }
@@ -548,8 +549,8 @@ namespace App.SerialMemory
         }
 
         /// <summary>
-        /// Reads the memory dump until ProcessMemoryBytes reports a full image or ReadingMemory is
-        /// cleared. There is no poll limit here, unlike ReadSettingsfromUnit.
+        /// Reads the memory dump until ProcessMemoryBytes reports a full image, ReadingMemory is
+        /// cleared, or one second has passed, as in ReadSettingsfromUnit.
         /// </summary>
         private void ReadMemoryFromUnit()
         {
@@ -558,6 +559,7 @@ namespace App.SerialMemory
             // way ParseMemory expects it.
             ReceivePtr = 0; 
             int BytesToRead = 0;
+            DateTime WaitStart = DateTime.Now;
 
             while (ReadingMemory)
             {
@@ -596,6 +598,8 @@ namespace App.SerialMemory
 
                         if (ProcessMemoryBytes(InputBuffer, BytesToRead)) break;
                     }
+                    // The wait ends one second after it began, the interval of tmrConnection.
+                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= 1000) ReadingMemory = false;
                 }
                 catch (IOException) { break; }
                 catch (InvalidOperationException e) { break; }
@@ -846,8 +850,8 @@ namespace App.SerialMemory
                         {
                             // Invalidate Day if value is greater than 9
                             if (EventMemory[Index].Day > 9) { EventMemory[Index].Day = 255; }
-                            // Invalidate Hours if Hour value is greater than 59
-                            if (EventMemory[Index].Hour > 59) { EventMemory[Index].Hour = 255; }
+                            // Invalidate Hours if Hour value is greater than 23
+                            if (EventMemory[Index].Hour > 23) { EventMemory[Index].Hour = 255; }
                             // Invalidate Minutes if Minute value is greater than 59
                             if (EventMemory[Index].Minute > 59) { EventMemory[Index].Minute = 255; }
                             // Invalidate Second if Second value is greater than 59
@@ -913,8 +917,8 @@ namespace App.SerialMemory
                         {
                             // Invalidate Day if value is greater than 9
                             if (EventMemory[Index].Day > 9) { EventMemory[Index].Day = 255; }
-                            // Invalidate Hours if Hour value is greater than 59
-                            if (EventMemory[Index].Hour > 59) { EventMemory[Index].Hour = 255; }
+                            // Invalidate Hours if Hour value is greater than 23
+                            if (EventMemory[Index].Hour > 23) { EventMemory[Index].Hour = 255; }
                             // Invalidate Minutes if Minute value is greater than 59
                             if (EventMemory[Index].Minute > 59) { EventMemory[Index].Minute = 255; }
                             // Invalidate Second if Second value is greater than 59

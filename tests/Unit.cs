@@ -9,7 +9,8 @@ using System.Threading;
 namespace App.SerialMemory.Tests
 {
     /// <summary>
-    /// Runs the unit stand-in (stubs/unit.py) on a port of its own and collects what it prints.
+    /// Runs the unit stand-in (stubs/unit.py, or another script given) on a port of its own and
+    /// collects what it prints.
     /// </summary>
     public sealed class Unit : IDisposable
     {
@@ -20,12 +21,12 @@ namespace App.SerialMemory.Tests
         [DllImport("libc")]
         static extern int kill(int pid, int signal);
 
-        public Unit(string port, int code = 31)
+        public Unit(string port, int code = 31, string script = "stubs/unit.py")
         {
             Port = port;
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "unit.py"))) dir = Path.GetDirectoryName(dir);
-            var start = new ProcessStartInfo("python3", "-u \"" + Path.Combine(dir, "stubs", "unit.py") + "\" " + port + " " + code)
+            while (!File.Exists(Path.Combine(dir, script))) dir = Path.GetDirectoryName(dir);
+            var start = new ProcessStartInfo("python3", "-u \"" + Path.Combine(dir, script) + "\" " + port + " " + code)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

@@ -106,6 +106,16 @@ namespace App.SerialMemory.Tests
                     });
                 }
             }
+            // A reply of more than one byte: the code is still read.
+            using (var unit = new Unit("/dev/ttyUSB50", 17, "tests/split_reply_unit.py"))
+            {
+                FormDriver.Run(d =>
+                {
+                    Connect(d, unit);
+                    Assert.Equal(17, d.Get<byte>("IDCode"));
+                    Assert.Equal("7 Digit Code", d.Get<Label>("labelInputFormat").Text);
+                });
+            }
         }
 
         [Fact]
@@ -148,6 +158,18 @@ namespace App.SerialMemory.Tests
                     Assert.Equal(new[] { "3: Wed", "12", "30", "45", "07" }, Row(d, 4));
                     Assert.Equal(new[] { "9: S-S", "23", "59", "00", "99" }, Row(d, 99));
                     Assert.Equal(new[] { "*", "*", "*", "*", "00" }, Row(d, 5));
+                });
+            }
+            // A dump that stops short: Get Memory gives up after a second instead of waiting on.
+            using (var unit = new Unit("/dev/ttyUSB51", 17, "tests/split_reply_unit.py"))
+            {
+                FormDriver.Run(d =>
+                {
+                    Connect(d, unit);
+                    var started = DateTime.Now;
+                    d.Click("buttonGetMemory");
+                    Assert.InRange((DateTime.Now - started).TotalSeconds, 1, 3);
+                    Assert.Equal(1, unit.Lines("3 memory dump: sent 100 bytes", 1).Count);
                 });
             }
         }
