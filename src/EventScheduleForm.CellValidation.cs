@@ -13,7 +13,7 @@ namespace App.SerialMemory
 		/// the cell to "*", or to "00" in the count column. Edits to column 0 or to columns above 5
 		/// are left as entered.
 		/// </summary>
-		private void dgv1_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		private void EventGrid_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
 			// While Loading is true the grid is being filled by code, so nothing is checked,
 			// padded or reset. Values written during that time keep whatever form they were

@@ -142,7 +142,7 @@ namespace App.SerialMemory
             this.EventGrid.RowHeadersVisible = false;
             this.EventGrid.Size = new System.Drawing.Size(600, 400);
             this.EventGrid.TabIndex = 0;
-            this.EventGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv1_CellValueChanged);
+            this.EventGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.EventGrid_CellValueChanged);
             //
             // colIndex
             //

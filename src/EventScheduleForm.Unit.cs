@@ -301,7 +301,7 @@ namespace App.SerialMemory
         /// Polls the port until a format code is parsed, ReadingSettings is cleared, or one second
         /// has passed. After that second IDCode becomes 255, which callers treat as no unit found.
         /// </summary>
-        private void ReadSettingsfromUnit()
+        private void ReadSettingsFromUnit()
         {
             Byte[] InputBuffer = new Byte[1];
             DateTime WaitStart = DateTime.Now;
@@ -550,7 +550,7 @@ namespace App.SerialMemory
 
         /// <summary>
         /// Reads the memory dump until ProcessMemoryBytes reports a full image, ReadingMemory is
-        /// cleared, or one second has passed, as in ReadSettingsfromUnit.
+        /// cleared, or one second has passed, as in ReadSettingsFromUnit.
         /// </summary>
         private void ReadMemoryFromUnit()
         {
@@ -772,7 +772,7 @@ namespace App.SerialMemory
             tmrConnection.Enabled = false;
             tmrConnection.Enabled = true;
             ReadingSettings = true;
-            ReadSettingsfromUnit();
+            ReadSettingsFromUnit();
         }
 
         /// <summary>
@@ -817,7 +817,7 @@ namespace App.SerialMemory
                 SendCommand(0x04, null, Len1);
                 tmrConnection.Enabled = true;
                 ReadingSettings = true;
-                ReadSettingsfromUnit();
+                ReadSettingsFromUnit();
                 if (IDCode == 255)
                 {
                     break;

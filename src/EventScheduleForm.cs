@@ -47,7 +47,7 @@ namespace App.SerialMemory
         private Event[] EventMemory = new Event[100];       // Local copy of the 100 events in the module
         private Byte IDCode = 255;                          // Format code reported by the module, 255 = no module found
         private bool Loading = false;                       // True while the grid is filled in code
-        private bool CellValueChanged = false;              // True while dgv1_CellValueChanged rewrites a cell
+        private bool CellValueChanged = false;              // True while EventGrid_CellValueChanged rewrites a cell
         private bool ReadingSettings = false;               // True while waiting for the format code
         private bool ReadingMemory = false;                 // True while waiting for the memory dump
         private Byte[] ReceiveBuffer = new Byte[MEMORY_BUFFER_LENGTH + 1];
