@@ -33,7 +33,7 @@ namespace App.SerialMemory
 					// Rules for event type 16: the day is fixed at "*", hour is 0-23, columns 3
 					// and 4 are 0-59, and count is 0-99. Every column except count also accepts
 					// "*".
-					case 16:
+					case SIX_DIGIT_TIME:
 						// The EventGrid indexer throws ArgumentOutOfRangeException when e.RowIndex
 						// or e.ColumnIndex lies outside the grid, for example -1 for a header
 						// cell. The catch below ends the case without touching any cell or the
@@ -446,7 +446,7 @@ namespace App.SerialMemory
 						}
 					// Rules for event type 17: this is the only event type besides 31 whose day
 					// column can be edited.
-					case 17:
+					case SEVEN_DIGIT_TIME:
 						try
 						{
 							// Same read as in the other cases. A cell outside the grid throws here
@@ -865,7 +865,7 @@ namespace App.SerialMemory
 						}
 					// Rules for event type 18: day and column 4 are fixed at "*", column 2 accepts
 					// 0-99 instead of 0-23, minute is 0-59, and count is 0-99.
-					case 18:
+					case FOUR_DIGIT_TIMER:
 						try
 						{
 							cellValue = EventGrid[e.ColumnIndex, e.RowIndex].Value.ToString();
@@ -1176,7 +1176,7 @@ namespace App.SerialMemory
 						}
 					// Rules for event type 19: day fixed, column 2 0-99, minute 0-59, column 4
 					// tenths ".0"-".9", count 0-99. Every column except count also accepts "*".
-					case 19:
+					case FIVE_DIGIT_TIMER:
 						try
 						{
 							cellValue = EventGrid[e.ColumnIndex, e.RowIndex].Value.ToString();
@@ -1491,7 +1491,7 @@ namespace App.SerialMemory
 						}
 					// Rules for event type 20: day fixed, column 2 0-99, minute 0-59, column 4
 					// 0-59, count 0-99.
-					case 20:
+					case SIX_DIGIT_TIMER:
 						try
 						{
 							cellValue = EventGrid[e.ColumnIndex, e.RowIndex].Value.ToString();
@@ -1856,7 +1856,7 @@ namespace App.SerialMemory
 						}
 					// Event type 31 uses the same rules as 17: a labelled day 1-9, hour 0-23,
 					// columns 3 and 4 0-59, count 0-99.
-					case 31:
+					case NO_TIME_CODE_INFO:
 						try
 						{
 							cellValue = EventGrid[e.ColumnIndex, e.RowIndex].Value.ToString();

@@ -107,12 +107,12 @@ namespace App.SerialMemory
                         switch (IDCode)
                         {
                             // 747-18
-                            case 18:
+                            case FOUR_DIGIT_TIMER:
                                 EventGrid.Rows[r].Cells[c].Value = "*";
                                 break;
 
                             // 747-19
-                            case 19:
+                            case FIVE_DIGIT_TIMER:
                                 second = (EventMemory[n].Second);
                                 switch (second)
                                 {
@@ -346,7 +346,7 @@ namespace App.SerialMemory
             // 747-18 - seconds should all be 0 for any event with a valid minute
             switch (IDCode)
             {
-                case 18:
+                case FOUR_DIGIT_TIMER:
                     for (int r = 0; r < 100; r++)
                     {
                         n = GetEventNumber(r);
@@ -365,7 +365,7 @@ namespace App.SerialMemory
                     break;
 
                 // 747-19 - seconds hold tenths of a second
-                case 19:
+                case FIVE_DIGIT_TIMER:
                     for (int r = 0; r < 100; r++)
                     {
                         n = GetEventNumber(r);

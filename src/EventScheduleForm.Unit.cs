@@ -375,9 +375,9 @@ namespace App.SerialMemory
                 int InputValue = Buf[i];
                 switch (InputValue)
                 {
-                    case 16:
+                    case SIX_DIGIT_TIME:
                         labelInputFormat.Text = "6 Digit Code";
-                        IDCode = 16;
+                        IDCode = SIX_DIGIT_TIME;
                         EventGrid.Columns[1].HeaderText = "";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -401,9 +401,9 @@ namespace App.SerialMemory
                         ParseComplete = true;
                         Loading = false;
                         return ParseComplete;
-                    case 17:
+                    case SEVEN_DIGIT_TIME:
                         labelInputFormat.Text = "7 Digit Code";
-                        IDCode = 17;
+                        IDCode = SEVEN_DIGIT_TIME;
                         EventGrid.Columns[1].HeaderText = "Day";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -427,9 +427,9 @@ namespace App.SerialMemory
                         ParseComplete = true;
                         Loading = false;
                         return ParseComplete;
-                    case 18:
+                    case FOUR_DIGIT_TIMER:
                         labelInputFormat.Text = "4 Digit Timer";
-                        IDCode = 18;
+                        IDCode = FOUR_DIGIT_TIMER;
                         EventGrid.Columns[1].HeaderText = "";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -453,9 +453,9 @@ namespace App.SerialMemory
                         ParseComplete = true;
                         Loading = false;
                         return ParseComplete;
-                    case 19:
+                    case FIVE_DIGIT_TIMER:
                         labelInputFormat.Text = "5 Digit Timer";
-                        IDCode = 19;
+                        IDCode = FIVE_DIGIT_TIMER;
                         EventGrid.Columns[1].HeaderText = "";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -479,9 +479,9 @@ namespace App.SerialMemory
                         ParseComplete = true;
                         Loading = false;
                         return ParseComplete;
-                    case 20:
+                    case SIX_DIGIT_TIMER:
                         labelInputFormat.Text = "6 Digit Timer";
-                        IDCode = 20;
+                        IDCode = SIX_DIGIT_TIMER;
                         EventGrid.Columns[1].HeaderText = "";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -505,9 +505,9 @@ namespace App.SerialMemory
                         ParseComplete = true;
                         Loading = false;
                         return ParseComplete;
-                    case 31:
+                    case NO_TIME_CODE_INFO:
                         labelInputFormat.Text = "No Time Code Present";
-                        IDCode = 31;
+                        IDCode = NO_TIME_CODE_INFO;
                         EventGrid.Columns[1].HeaderText = "Day";
                         EventGrid.Columns[1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         EventGrid.Columns[1].Width = (int)(EventGrid.Width * .17);
@@ -683,14 +683,14 @@ namespace App.SerialMemory
                 for (int i = 0; i < 100; i++)
                 {
                     Dat[0] = Loc;
-                    SendCommand(0x01, Dat, 1);
+                    SendCommand(CMD_MANUAL_OUTPUT_COMMAND, Dat, 1);
                     Loc++;
                 }
             }
             else
             {
                 Dat[0] = (byte)comboBoxManualSelect.SelectedIndex;
-                SendCommand(0x01, Dat, 1);
+                SendCommand(CMD_MANUAL_OUTPUT_COMMAND, Dat, 1);
             }
 
         }
@@ -707,7 +707,7 @@ namespace App.SerialMemory
             Dat[1] = (byte)comboBoxHour.SelectedIndex;
             Dat[2] = (byte)comboBoxMinute.SelectedIndex;
             Dat[3] = (byte)comboBoxSecond.SelectedIndex;
-            SendCommand(2, Dat, 4);
+            SendCommand(CMD_SET_TIME, Dat, 4);
         }
 
         /// <summary>
@@ -740,7 +740,7 @@ namespace App.SerialMemory
                     WriteBuffer[3] = EventMemory[i].Minute;
                     WriteBuffer[4] = EventMemory[i].Second;
                     WriteBuffer[5] = EventMemory[i].Number;
-                    SendCommand(0, WriteBuffer, 6);
+                    SendCommand(CMD_SET_MEMORY, WriteBuffer, 6);
                 }
                 PopulateGrid();
             }
@@ -767,7 +767,7 @@ namespace App.SerialMemory
 
 
             Int32 DataLength = 0;
-            SendCommand(0x04, null, DataLength);
+            SendCommand(CMD_REQUEST_ID_CODE, null, DataLength);
             // Disabling the timer and then enabling it restarts its interval from now.
             tmrConnection.Enabled = false;
             tmrConnection.Enabled = true;
@@ -798,7 +798,7 @@ namespace App.SerialMemory
                 WriteBuffer[3] = EventMemory[i].Minute;
                 WriteBuffer[4] = EventMemory[i].Second;
                 WriteBuffer[5] = EventMemory[i].Number;
-                SendCommand(0, WriteBuffer, 6);
+                SendCommand(CMD_SET_MEMORY, WriteBuffer, 6);
             }
             PopulateGrid();
         }
@@ -814,7 +814,7 @@ namespace App.SerialMemory
             do
             {
                 Int32 Len1 = 0;
-                SendCommand(0x04, null, Len1);
+                SendCommand(CMD_REQUEST_ID_CODE, null, Len1);
                 tmrConnection.Enabled = true;
                 ReadingSettings = true;
                 ReadSettingsFromUnit();
@@ -822,7 +822,7 @@ namespace App.SerialMemory
                 {
                     break;
                 }
-                SendCommand(0x03, null, Len1);
+                SendCommand(CMD_MEMORY_DUMP, null, Len1);
                 tmrConnection.Enabled = true;
                 ReadingMemory = true;
                 ReadMemoryFromUnit();
@@ -830,7 +830,7 @@ namespace App.SerialMemory
                 // same value used to mark an empty field when memory is cleared.
                 switch (IDCode)
                 {
-                    case 16:
+                    case SIX_DIGIT_TIME:
                         //6 Digits Code none of the days should be fine
                         for (int Index = 0; Index < 100; Index++)
                         {
@@ -844,7 +844,7 @@ namespace App.SerialMemory
                             if (EventMemory[Index].Second > 59) { EventMemory[Index].Second = 255; }
                         }
                         break;
-                    case 17:
+                    case SEVEN_DIGIT_TIME:
                         //7 Digits Code
                         for (int Index = 0; Index < 100; Index++)
                         {
@@ -860,7 +860,7 @@ namespace App.SerialMemory
                         break;
                     // In the 4-digit timer format Second is forced to 0, unless Minute is out of
                     // range. In that case both are marked empty.
-                    case 18:
+                    case FOUR_DIGIT_TIMER:
                         //4 Digits Timer
                         for (int Index = 0; Index < 100; Index++)
                         {
@@ -883,7 +883,7 @@ namespace App.SerialMemory
                         break;
                     // In the 5-digit timer format the fourth column shows tenths, so Second is
                     // limited to 0 to 9.
-                    case 19:
+                    case FIVE_DIGIT_TIMER:
                         //5 Digits Timer
                         for (int Index = 0; Index < 100; Index++)
                         {
@@ -897,7 +897,7 @@ namespace App.SerialMemory
                             if (EventMemory[Index].Second > 9) { EventMemory[Index].Second = 255; }
                         }
                         break;
-                    case 20:
+                    case SIX_DIGIT_TIMER:
                         //6 Digits Timer
                         for (int Index = 0; Index < 100; Index++)
                         {
@@ -911,7 +911,7 @@ namespace App.SerialMemory
                             if (EventMemory[Index].Second > 59) { EventMemory[Index].Second = 255; }
                         }
                         break;
-                    case 31:
+                    case NO_TIME_CODE_INFO:
                         //No Time Code Present
                         for (int Index = 0; Index < 100; Index++)
                         {
