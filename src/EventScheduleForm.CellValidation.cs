@@ -438,7 +438,7 @@ namespace App.SerialMemory
 							// case.
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Nothing is reset and the flag is not touched, so an out-of-range
 							// event leaves the grid and the guard as they were.
@@ -858,7 +858,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// An event for a cell outside the grid is ignored.
 							break;
@@ -1169,7 +1169,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Out-of-range indices are ignored without a reset.
 							break;
@@ -1484,7 +1484,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Out-of-range event ignored.
 							break;
@@ -1849,7 +1849,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Out-of-range event ignored.
 							break;
@@ -2251,7 +2251,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Out-of-range event ignored.
 							break;
@@ -2419,7 +2419,7 @@ namespace App.SerialMemory
 							}
 							break;
 						}
-						catch (ArgumentOutOfRangeException ex)
+						catch (ArgumentOutOfRangeException)
 						{
 							// Out-of-range event ignored.
 							break;

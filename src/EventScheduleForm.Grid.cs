@@ -178,7 +178,7 @@ namespace App.SerialMemory
         /// </summary>
         private byte Bcd_To_Decimal(byte val)
         {
-            int value = (int)val;
+            int value = val;
 
             if (0 <= value && value <= 9)
             {

@@ -24,8 +24,8 @@ namespace App.SerialMemory
             }
             catch (ArgumentNullException) { return false; }
             catch (ArgumentException) { return false; }
-            catch (InvalidOperationException e) { return false; }
-            catch (UnauthorizedAccessException e) { return false; }
+            catch (InvalidOperationException) { return false; }
+            catch (UnauthorizedAccessException) { return false; }
             try
             {
                 // Open port for reading and writing
@@ -36,8 +36,8 @@ namespace App.SerialMemory
                 SerPort.DiscardInBuffer();
             }
             catch (IOException) { return false; }
-            catch (InvalidOperationException e) { return false; }
-            catch (UnauthorizedAccessException e) { return false; }
+            catch (InvalidOperationException) { return false; }
+            catch (UnauthorizedAccessException) { return false; }
             return true; // successfully connected
         }
 
@@ -68,18 +68,18 @@ namespace App.SerialMemory
             // 将数据写入端口
             try { SerPort.DiscardInBuffer();  }
             catch (IOException) { return; }
-            catch (InvalidOperationException e) { return; }
+            catch (InvalidOperationException) { return; }
             // A write that fails is dropped without a report, so the caller cannot tell whether
             // the unit got the frame.
             try
             {
                 SerPort.Write(arr, 0, len);
             }
-            catch (ArgumentNullException e) { /*ignore and keep going*/ }
-            catch (InvalidOperationException e) { /*ignore and keep going*/ }
-            catch (ArgumentOutOfRangeException e) { /*ignore and keep going*/ }
-            catch (ArgumentException e) { /*ignore and keep going*/ }
-            catch (UnauthorizedAccessException e) { /*ignore and keep going*/ }
+            catch (ArgumentNullException) { /*ignore and keep going*/ }
+            catch (InvalidOperationException) { /*ignore and keep going*/ }
+            catch (ArgumentOutOfRangeException) { /*ignore and keep going*/ }
+            catch (ArgumentException) { /*ignore and keep going*/ }
+            catch (UnauthorizedAccessException) { /*ignore and keep going*/ }
         }
 
         public void CloseSerialPort()
@@ -321,7 +321,7 @@ namespace App.SerialMemory
                             IDCode = 255;
                             return;
                         }
-                        catch (InvalidOperationException e)
+                        catch (InvalidOperationException)
                         {
                             IDCode = 255;
                             return;
@@ -353,7 +353,7 @@ namespace App.SerialMemory
                 }
                 catch (UnauthorizedAccessException) { break; }
                 catch (IOException) { break; }
-                catch (InvalidOperationException e) { break; }
+                catch (InvalidOperationException) { break; }
             } while (ReadingSettings);
         }
 
@@ -575,7 +575,7 @@ namespace App.SerialMemory
                             IDCode = 255;
                             return;
                         }
-                        catch (InvalidOperationException e)
+                        catch (InvalidOperationException)
                         {
                             IDCode = 255;
                             return;
@@ -602,7 +602,7 @@ namespace App.SerialMemory
                     if ((DateTime.Now - WaitStart).TotalMilliseconds >= 1000) ReadingMemory = false;
                 }
                 catch (IOException) { break; }
-                catch (InvalidOperationException e) { break; }
+                catch (InvalidOperationException) { break; }
             }
         }
 
@@ -642,19 +642,14 @@ namespace App.SerialMemory
         /// </summary>
         private void ParseMemory(Byte[] Indat, Boolean SettingsFromUnit)
         {
-            Byte TDVal;
             int j = 0;
 
             for (int i = 0; i < 100; i++)
             {
-                TDVal = Bcd_To_Decimal(Indat[j++]);
-                EventMemory[i].Second = TDVal;
-                TDVal = Bcd_To_Decimal(Indat[j++]);
-                EventMemory[i].Minute = TDVal;
-                TDVal = Bcd_To_Decimal(Indat[j++]);
-                EventMemory[i].Hour = TDVal;
-                TDVal = Bcd_To_Decimal(Indat[j++]);
-                EventMemory[i].Day = TDVal;
+                EventMemory[i].Second = Bcd_To_Decimal(Indat[j++]);
+                EventMemory[i].Minute = Bcd_To_Decimal(Indat[j++]);
+                EventMemory[i].Hour = Bcd_To_Decimal(Indat[j++]);
+                EventMemory[i].Day = Bcd_To_Decimal(Indat[j++]);
                 // The output byte is stored without BCD conversion, unlike the four time fields.
                 EventMemory[i].Output = Indat[j++];
             }
@@ -753,7 +748,6 @@ namespace App.SerialMemory
         private void buttonConnect_Click(object sender, EventArgs e)
         {
             labelInputFormat.Text = "";
-            Byte[] WriteBuffer = new Byte[6];
 
             for (int i = 0; i < 100; i++)
             {
@@ -766,8 +760,7 @@ namespace App.SerialMemory
             PopulateGrid();
 
 
-            Int32 DataLength = 0;
-            SendCommand(CMD_REQUEST_ID_CODE, null, DataLength);
+            SendCommand(CMD_REQUEST_ID_CODE, null, 0);
             // Disabling the timer and then enabling it restarts its interval from now.
             tmrConnection.Enabled = false;
             tmrConnection.Enabled = true;
@@ -813,8 +806,7 @@ namespace App.SerialMemory
             // format read.
             do
             {
-                Int32 Len1 = 0;
-                SendCommand(CMD_REQUEST_ID_CODE, null, Len1);
+                SendCommand(CMD_REQUEST_ID_CODE, null, 0);
                 tmrConnection.Enabled = true;
                 ReadingSettings = true;
                 ReadSettingsFromUnit();
@@ -822,7 +814,7 @@ namespace App.SerialMemory
                 {
                     break;
                 }
-                SendCommand(CMD_MEMORY_DUMP, null, Len1);
+                SendCommand(CMD_MEMORY_DUMP, null, 0);
                 tmrConnection.Enabled = true;
                 ReadingMemory = true;
                 ReadMemoryFromUnit();
