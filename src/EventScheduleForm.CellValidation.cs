@@ -8,9 +8,9 @@ namespace App.SerialMemory
 		/// <summary>
 		/// Validates and normalises the cell the user has just committed in EventGrid. IDCode
 		/// selects the rule set, and e.ColumnIndex selects the field: 1 day, 2 hour, 3 minute, 4
-		/// the sub-minute or fixed field, 5 count. Accepted single digits are padded to two
+		/// the sub-minute or fixed field, 5 output. Accepted single digits are padded to two
 		/// characters, and wildcards are kept. Anything else triggers a modal warning and resets
-		/// the cell to "*", or to "00" in the count column. Edits to column 0 or to columns above 5
+		/// the cell to "*", or to "00" in the output column. Edits to column 0 or to columns above 5
 		/// are left as entered.
 		/// </summary>
 		private void EventGrid_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
@@ -27,11 +27,11 @@ namespace App.SerialMemory
 				// 0-23, columns 3 and 4 0-59. 17 and 31: day 1-9, hour 0-23, columns 3 and 4 0-59.
 				// 18: day and column 4 fixed, column 2 0-99, minute 0-59. 19: day fixed, column 2
 				// 0-99, minute 0-59, column 4 ".0"-".9". 20: day fixed, column 2 0-99, columns 3
-				// and 4 0-59. Any other value: columns 1-4 fixed. Count is 0-99 in every case.
+				// and 4 0-59. Any other value: columns 1-4 fixed. Output is 0-99 in every case.
 				switch (IDCode)
 				{
-					// Rules for event type 16: the day is fixed at "*", hour is 0-23, columns 3
-					// and 4 are 0-59, and count is 0-99. Every column except count also accepts
+					// Rules for format 16: the day is fixed at "*", hour is 0-23, columns 3
+					// and 4 are 0-59, and output is 0-99. Every column except output also accepts
 					// "*".
 					case SIX_DIGIT_TIME:
 						// The EventGrid indexer throws ArgumentOutOfRangeException when e.RowIndex
@@ -55,7 +55,7 @@ namespace App.SerialMemory
 							// the value a second time.
 							if (CellValueChanged == false)
 							{
-								// For this event type the day column holds only "*".
+								// For this format the day column holds only "*".
 								if (e.ColumnIndex == 1)
 								{
 									// "*" is written back unchanged and the flag stays clear.
@@ -66,7 +66,7 @@ namespace App.SerialMemory
 									else
 									{
 										// Anything other than "*" is refused, even a digit that
-										// another event type would accept as a day. The message
+										// another format would accept as a day. The message
 										// box is modal, so the reset below happens only after the
 										// user closes it.
 										MessageBox.Show("This column may not be changed.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -256,7 +256,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 4)
 								{
-									// For this event type column 4 uses the same 0-59 range as the
+									// For this format column 4 uses the same 0-59 range as the
 									// minute column, with the same padding and wildcard.
 									if (cellValue == "0")
 									{
@@ -338,7 +338,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 with no wildcard. "4" becomes "04"; "100"
+									// Output column, 0-99 with no wildcard. "4" becomes "04"; "100"
 									// and "*" are rejected.
 									if (cellValue == "0")
 									{
@@ -408,18 +408,18 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit 00-99 count kept as typed.
+										// Two-digit 00-99 output kept as typed.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
 									{
-										// The count column has no wildcard in any event type. An
-										// invalid count, including "*", is therefore reset to "00"
+										// The output column has no wildcard in any format. An
+										// invalid output, including "*", is therefore reset to "00"
 										// rather than to "*".
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// "00" is the count fallback because "*" is not a valid
-										// count.
+										// "00" is the output fallback because "*" is not a valid
+										// output.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
 								}
@@ -444,7 +444,7 @@ namespace App.SerialMemory
 							// event leaves the grid and the guard as they were.
 							break;
 						}
-					// Rules for event type 17: this is the only event type besides 31 whose day
+					// Rules for format 17: this is the only format besides 31 whose day
 					// column can be edited.
 					case SEVEN_DIGIT_TIME:
 						try
@@ -533,7 +533,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 2)
 								{
-									// Hour column for event type 17, 0-23 or "*", with single
+									// Hour column for format 17, 0-23 or "*", with single
 									// digits padded: "0" becomes "00".
 									if (cellValue == "0")
 									{
@@ -687,7 +687,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 4)
 								{
-									// Column 4 for event type 17 has the same 0-59 rule and
+									// Column 4 for format 17 has the same 0-59 rule and
 									// padding as the minute column.
 									if (cellValue == "0")
 									{
@@ -767,7 +767,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 and no wildcard; "3" becomes "03".
+									// Output column, 0-99 and no wildcard; "3" becomes "03".
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -836,7 +836,7 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept as entered.
+										// Two-digit output kept as entered.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
@@ -844,7 +844,7 @@ namespace App.SerialMemory
 										// Reached by "100", "*" and any non-numeric text.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Falls back to "00" because the count column has no
+										// Falls back to "00" because the output column has no
 										// wildcard.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
@@ -863,8 +863,8 @@ namespace App.SerialMemory
 							// An event for a cell outside the grid is ignored.
 							break;
 						}
-					// Rules for event type 18: day and column 4 are fixed at "*", column 2 accepts
-					// 0-99 instead of 0-23, minute is 0-59, and count is 0-99.
+					// Rules for format 18: day and column 4 are fixed at "*", column 2 accepts
+					// 0-99 instead of 0-23, minute is 0-59, and output is 0-99.
 					case FOUR_DIGIT_TIMER:
 						try
 						{
@@ -872,7 +872,7 @@ namespace App.SerialMemory
 
 							if (CellValueChanged == false)
 							{
-								// Day column is fixed at "*" for this event type.
+								// Day column is fixed at "*" for this format.
 								if (e.ColumnIndex == 1)
 								{
 									if (cellValue == "*")
@@ -1062,7 +1062,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 4)
 								{
-									// Column 4 is fixed at "*" for this event type.
+									// Column 4 is fixed at "*" for this format.
 									if (cellValue == "*")
 									{
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "*";
@@ -1079,7 +1079,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 and no wildcard; "8" becomes "08".
+									// Output column, 0-99 and no wildcard; "8" becomes "08".
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -1148,16 +1148,16 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept.
+										// Two-digit output kept.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
 									{
 										// "*" is rejected here even though other columns of this
-										// event type accept it.
+										// format accept it.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Count fallback is "00".
+										// Output fallback is "00".
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
 								}
@@ -1174,8 +1174,8 @@ namespace App.SerialMemory
 							// Out-of-range indices are ignored without a reset.
 							break;
 						}
-					// Rules for event type 19: day fixed, column 2 0-99, minute 0-59, column 4
-					// tenths ".0"-".9", count 0-99. Every column except count also accepts "*".
+					// Rules for format 19: day fixed, column 2 0-99, minute 0-59, column 4
+					// tenths ".0"-".9", output 0-99. Every column except output also accepts "*".
 					case FIVE_DIGIT_TIMER:
 						try
 						{
@@ -1395,7 +1395,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 and no wildcard; "1" becomes "01".
+									// Output column, 0-99 and no wildcard; "1" becomes "01".
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -1464,7 +1464,7 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept.
+										// Two-digit output kept.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
@@ -1472,7 +1472,7 @@ namespace App.SerialMemory
 										// "*" and values above 99 end up here.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Count fallback "00".
+										// Output fallback "00".
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
 								}
@@ -1489,8 +1489,8 @@ namespace App.SerialMemory
 							// Out-of-range event ignored.
 							break;
 						}
-					// Rules for event type 20: day fixed, column 2 0-99, minute 0-59, column 4
-					// 0-59, count 0-99.
+					// Rules for format 20: day fixed, column 2 0-99, minute 0-59, column 4
+					// 0-59, output 0-99.
 					case SIX_DIGIT_TIMER:
 						try
 						{
@@ -1760,7 +1760,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 and no wildcard.
+									// Output column, 0-99 and no wildcard.
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -1829,7 +1829,7 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept.
+										// Two-digit output kept.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
@@ -1837,7 +1837,7 @@ namespace App.SerialMemory
 										// Reached by "*", "100" and any non-numeric text.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Count fallback "00".
+										// Output fallback "00".
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
 								}
@@ -1855,7 +1855,7 @@ namespace App.SerialMemory
 							break;
 						}
 					// Event type 31 uses the same rules as 17: a labelled day 1-9, hour 0-23,
-					// columns 3 and 4 0-59, count 0-99.
+					// columns 3 and 4 0-59, output 0-99.
 					case NO_TIME_CODE_INFO:
 						try
 						{
@@ -1865,7 +1865,7 @@ namespace App.SerialMemory
 							{
 								if (e.ColumnIndex == 1)
 								{
-									// Same digit-to-label mapping as for event type 17. The label
+									// Same digit-to-label mapping as for format 17. The label
 									// text is written while the flag is set and is not itself
 									// accepted as input.
 									if (cellValue == "1")
@@ -2083,7 +2083,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 4)
 								{
-									// Column 4 takes 0-59 or "*" for this event type.
+									// Column 4 takes 0-59 or "*" for this format.
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -2162,7 +2162,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count column, 0-99 and no wildcard.
+									// Output column, 0-99 and no wildcard.
 									if (cellValue == "0")
 									{
 										CellValueChanged = true;
@@ -2231,15 +2231,15 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept.
+										// Two-digit output kept.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
 									{
-										// Invalid count, including "*", is refused.
+										// Invalid output, including "*", is refused.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Count fallback "00".
+										// Output fallback "00".
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
 								}
@@ -2256,7 +2256,7 @@ namespace App.SerialMemory
 							// Out-of-range event ignored.
 							break;
 						}
-					// Any IDCode not listed above: columns 1-4 hold only "*", and only the count
+					// Any IDCode not listed above: columns 1-4 hold only "*", and only the output
 					// column can be edited.
 					default:
 						try
@@ -2274,7 +2274,7 @@ namespace App.SerialMemory
 									}
 									else
 									{
-										// Unlike the other event types, this reject path resets
+										// Unlike the other formats, this reject path resets
 										// the cell without setting the flag first. Any event
 										// raised by the write is checked again and meets the "*"
 										// branch above.
@@ -2284,7 +2284,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 2)
 								{
-									// Column 2 also accepts only "*" for these event types, so no
+									// Column 2 also accepts only "*" for these formats, so no
 									// hour can be entered.
 									if (cellValue == "*")
 									{
@@ -2328,7 +2328,7 @@ namespace App.SerialMemory
 								}
 								else if (e.ColumnIndex == 5)
 								{
-									// Count is the one editable column for these event types:
+									// Output is the one editable column for these formats:
 									// 0-99, no wildcard, single digits padded.
 									if (cellValue == "0")
 									{
@@ -2398,7 +2398,7 @@ namespace App.SerialMemory
 											 || cellValue == "90" || cellValue == "91" || cellValue == "92" || cellValue == "93" || cellValue == "94" || cellValue == "95"
 											 || cellValue == "96" || cellValue == "97" || cellValue == "98" || cellValue == "99")
 									{
-										// Two-digit count kept as typed.
+										// Two-digit output kept as typed.
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = cellValue;
 									}
 									else
@@ -2406,7 +2406,7 @@ namespace App.SerialMemory
 										// "*" and values above 99 are refused.
 										MessageBox.Show("Enter a number from 0 - 99.", "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 										CellValueChanged = true;
-										// Unlike the other columns of this case, the count reset
+										// Unlike the other columns of this case, the output reset
 										// does set the flag before writing "00".
 										EventGrid[e.ColumnIndex, e.RowIndex].Value = "00";
 									}
@@ -2414,7 +2414,7 @@ namespace App.SerialMemory
 							}
 							else
 							{
-								// Clears the guard set by the count rewrite.
+								// Clears the guard set by the output rewrite.
 								CellValueChanged = false;
 							}
 							break;

@@ -7,8 +7,8 @@ namespace App.SerialMemory
     {
         private void PopulateGrid()
         {
-            // Loading stays true while cells are filled in code, presumably so that cell-change
-            // handling can tell these writes apart from user edits.
+            // Loading stays true while cells are filled in code, so that EventGrid_CellValueChanged
+            // can tell these writes apart from user edits.
             Loading = true;
 
             string day_type = "*";

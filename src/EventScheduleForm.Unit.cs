@@ -49,23 +49,23 @@ namespace App.SerialMemory
         public void SendCommand(Byte Command, Byte[] Data, Int32 DataLength)
         {
             Int32 len = DataLength + 2;
-            // 用足够长的缓冲区包含发送的数据：
+            // A buffer long enough for the data, the command and the terminator:
             Byte[] arr = new Byte[len];
 
             // With no payload the copy is skipped, so a null Data array is only allowed when
             // DataLength is 0.
             if (DataLength > 0)
             {
-                // 将数据放置到缓冲区中
+                // Place the data in the buffer
                 Array.Copy(Data, 0, arr, 0, DataLength);
             }
 
-            // 设置命令
+            // Set the command
             arr[len - 2] = Command;
-            // 设置序列终止符
+            // Set the frame terminator
             arr[len - 1] = 250;
 
-            // 将数据写入端口
+            // Write the frame to the port
             try { SerPort.DiscardInBuffer();  }
             catch (IOException) { return; }
             catch (InvalidOperationException) { return; }
