@@ -97,7 +97,7 @@ namespace App.SerialMemory.Tests
                     {
                         d.Grid[5, 0].Value = "12";
                         Connect(d, unit);
-                        Assert.Equal(1, unit.Lines("4 request ID", 1).Count);
+                        Assert.Single(unit.Lines("4 request ID", 1));
                         Assert.Equal(format.Item1, d.Get<byte>("IDCode"));
                         Assert.Equal(format.Item2, d.Get<Label>("labelInputFormat").Text);
                         Assert.Equal(format.Item3, string.Join("|", Enumerable.Range(1, 4).Select(c => d.Grid.Columns[c].HeaderText)));
@@ -154,7 +154,7 @@ namespace App.SerialMemory.Tests
                     Connect(d, unit);
                     Assert.Equal("*", d.Cell(1, 4));
                     d.Click("buttonGetMemory");
-                    Assert.Equal(1, unit.Lines("3 memory dump", 1).Count);
+                    Assert.Single(unit.Lines("3 memory dump", 1));
                     Assert.Equal(new[] { "3: Wed", "12", "30", "45", "07" }, Row(d, 4));
                     Assert.Equal(new[] { "9: S-S", "23", "59", "00", "99" }, Row(d, 99));
                     Assert.Equal(new[] { "*", "*", "*", "*", "00" }, Row(d, 5));
@@ -169,7 +169,7 @@ namespace App.SerialMemory.Tests
                     var started = DateTime.Now;
                     d.Click("buttonGetMemory");
                     Assert.InRange((DateTime.Now - started).TotalSeconds, 1, 3);
-                    Assert.Equal(1, unit.Lines("3 memory dump: sent 100 bytes", 1).Count);
+                    Assert.Single(unit.Lines("3 memory dump: sent 100 bytes", 1));
                 });
             }
         }
