@@ -345,7 +345,7 @@ namespace App.SerialMemory
                         if (ProcessReceivedBytes(InputBuffer, BytesToRead)) break;
                     }
                     // The wait ends one second after it began, the interval of tmrConnection.
-                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= 1000)
+                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= tmrConnection.Interval)
                     {
                         ReadingSettings = false;
                         IDCode = 255;
@@ -599,7 +599,7 @@ namespace App.SerialMemory
                         if (ProcessMemoryBytes(InputBuffer, BytesToRead)) break;
                     }
                     // The wait ends one second after it began, the interval of tmrConnection.
-                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= 1000) ReadingMemory = false;
+                    if ((DateTime.Now - WaitStart).TotalMilliseconds >= tmrConnection.Interval) ReadingMemory = false;
                 }
                 catch (IOException) { break; }
                 catch (InvalidOperationException) { break; }
